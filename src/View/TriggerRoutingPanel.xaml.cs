@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows;
 using System.Windows.Controls;
-using Norridex.ChassisMonitoring.Control;
 using Norridex.ChassisMonitoring.ViewModel;
 using Norridex.ChassisMonitoring.Model;
 namespace Norridex.ChassisMonitoring.View

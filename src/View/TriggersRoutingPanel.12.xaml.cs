@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using log4net;
 using Norridex.ChassisMonitoring.ViewModel;
-using Norridex.ChassisMonitoring.Helper;
 using Norridex.ChassisMonitoring.Model;
 
 namespace Norridex.ChassisMonitoring.View

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using SJAControlsLibrary;
 using Norridex.ChassisMonitoring.Model;
 using Norridex.ChassisMonitoring.ViewModel;
 

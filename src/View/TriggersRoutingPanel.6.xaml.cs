@@ -2,9 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using log4net;
-using Norridex.ChassisMonitoring.DataControl;
-using Norridex.ChassisMonitoring.JsonReadWrite;
-using static Norridex.ChassisMonitoring.DataControl.StorageDataHelper;
 
 namespace Norridex.ChassisMonitoring.View
 {

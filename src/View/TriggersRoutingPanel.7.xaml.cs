@@ -1,8 +1,6 @@
 using log4net;
 using System.Windows;
 using System.Windows.Controls;
-using Norridex.ChassisMonitoring.i18next;
-using Norridex.ChassisMonitoring.Misc;
 using Norridex.ChassisMonitoring.Model;
 
 namespace Norridex.ChassisMonitoring.View

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Norridex.ChassisMonitoring.ViewModel;
-using Norridex.ChassisMonitoring.View.Utils;
-using Norridex.ChassisMonitoring.Common;
-using Norridex.ChassisMonitoring.ViewModel.Utils;
 
 namespace Norridex.ChassisMonitoring.View
 {

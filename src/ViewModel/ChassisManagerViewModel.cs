@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Media;
 using Norridex.ChassisMonitoring.Service;
-using CommonHelperFunc;
 using Norridex.ChassisMonitoring.Model;
 using System.ComponentModel.Design;
 using Norridex.ChassisMonitoring.View;
@@ -1903,7 +1902,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                         UpdateConfiguration(ref configData);
                         break;
                     case OperationCode.SET_ROUTING_FOR_SLOT:
-                        SetDataResponse routingStatus = ChassisTcpDataService.GetInstance().DeserializeSetDataResponse(_incomingMsg);
+                        OperationResponse routingStatus = ChassisTcpDataService.GetInstance().DeserializeSetDataResponse(_incomingMsg);
                         // Only a failure reaches the user. A successful routing reply is silent.
                         if (routingStatus.Status != OperationStatus.OK)
                         {

@@ -28,8 +28,8 @@ namespace Norridex.ChassisMonitoring.ViewModel
             SimpleIoc.Default.Register(GetChassisTcpDataService, true);
             ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
 
-            SimpleIoc.Default.Register<MainViewModel>(singleton: true);
-            SimpleIoc.Default.Register<ChassisManagerViewModel>(singleton: true);
+            SimpleIoc.Default.Register<MainViewModel>(createInstanceImmediately: true);
+            SimpleIoc.Default.Register<ChassisManagerViewModel>(createInstanceImmediately: true);
 
 
 
