@@ -275,6 +275,11 @@ namespace Norridex.ChassisMonitoring.Service
             // Repeated calls do nothing once the flag is set.
             if (_isDisposed) return;
 
+            if (isDisposing)
+            {
+                // Closes the connection and ends the communication thread.
+                _tcpHelper?.Dispose();
+            }
             _isDisposed = true;
         }
 

@@ -146,7 +146,7 @@ namespace Norridex.ChassisMonitoring.Service
                 {
                     lock (lockObj)
                     {
-                        dlgResult = ShowSafe(msgText, caption, btn, dlgImage);
+                        dlgResult = ShowSafe(msgText, caption, btn, dlgImage, dlgDefaultRes, link);
                         Monitor.PulseAll(lockObj);
                     }
                 });

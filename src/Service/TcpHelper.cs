@@ -59,13 +59,13 @@ namespace Norridex.ChassisMonitoring.Service
         {
             if (!_disposed)
             {
+                // Marked first, so the communication thread does not open the connection again.
+                _disposed = true;
+
                 if (disposing)
                 {
                     Close();
                 }
-
-                // Mark the object as disposed.
-                _disposed = true;
             }
         }
 
@@ -209,9 +209,10 @@ namespace Norridex.ChassisMonitoring.Service
         }
 
         /// <summary>
-        /// Never returns. Each pass sends one request, then blocks until a whole reply frame
-        /// arrives or ReadTimeout expires. Any exception is logged and ends that exchange, and the
-        /// dequeued request is not queued again.
+        /// Returns once the helper is disposed. Each pass sends one request, then blocks until a
+        /// whole reply frame arrives or ReadTimeout expires. Any exception is logged and ends that
+        /// exchange, the dequeued request is not queued again, and the connection is opened again
+        /// so that no late reply or rest of a frame is read as the next reply.
         /// </summary>
         public void WaitOnCommunicationThread()
         {
@@ -220,10 +221,11 @@ namespace Norridex.ChassisMonitoring.Service
 
             while (true)
             {
-                // Wait until there is data to send
-                while (writeQueue.IsEmpty)
+                // Wait until there is data to send and an open stream to send it on
+                while (writeQueue.IsEmpty || _networkStream?.CanWrite != true)
                 {
-                    // Polls the queue every 100 ms.
+                    if (_disposed) return;
+                    // Polls the queue and the stream every 100 ms.
                     Thread.Sleep(100);
                 }
 
@@ -301,6 +303,7 @@ namespace Norridex.ChassisMonitoring.Service
                 {
                     _logger.LogError("Error in TcpHelper::Write\n\t" + e.Message);
                     _connErr = true;
+                    if (!_disposed) Open(_ipStr, _portNb);
                 }
             }
         }

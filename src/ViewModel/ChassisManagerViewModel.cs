@@ -1800,8 +1800,9 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 _cancelToken = new CancellationTokenSource();
                 // The token is captured now. A later Stop/Start pair then replaces _cancelToken
                 // without affecting the loop that is already running.
-                _monitoringTask = new Task(() => MonitorChassis(_cancelToken.Token));
-                _monitoringTask.Start();
+                CancellationToken token = _cancelToken.Token;
+                // Task.Run follows the loop's own task, so Wait in Stop returns when the loop ends.
+                _monitoringTask = Task.Run(() => MonitorChassis(token));
                 // Set only after Start succeeded. If it throws, the catch leaves _isRunning false
                 // so a later call can try again.
                 _isRunning = true;

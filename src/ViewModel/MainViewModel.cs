@@ -114,16 +114,16 @@ namespace Norridex.ChassisMonitoring.ViewModel
             try
             {
                 _logger.LogInfo("Stopping to Monitor Chassis connection.");
-                // Set before stopping chassis monitoring and waiting, so the loop ends after its
-                // current pass.
+                // Set, and the loop waited for, before chassis monitoring stops, so that no pass
+                // of the loop starts it again.
                 _isClosing = true;
-                ViewModelLocator.ChassisManagerVM.StopChassisMonitoring();
                 if (_chassisConnectionTask != null && !_chassisConnectionTask.IsCompleted)
                 {
                     // Blocks the caller for up to one loop pass of about 500 ms plus the pass's
                     // work; calling this from inside the loop's task would deadlock.
                     _chassisConnectionTask.Wait();
                 }
+                ViewModelLocator.ChassisManagerVM.StopChassisMonitoring();
             }
             catch (Exception e)
             {

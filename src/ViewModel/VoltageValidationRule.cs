@@ -8,9 +8,9 @@ namespace Norridex.ChassisMonitoring.ViewModel
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             float voltage;
-            // The current thread culture decides the decimal separator; the range 0 to 30 is
+            // The binding's culture decides the decimal separator; the range 0 to 30 is
             // inclusive, so "30.0" passes.
-            bool success = float.TryParse(value as string, out voltage);
+            bool success = float.TryParse(value as string, NumberStyles.Float | NumberStyles.AllowThousands, cultureInfo, out voltage);
             if (success && voltage <= 30.0f && voltage >= 0)
             {
                 return ValidationResult.ValidResult;

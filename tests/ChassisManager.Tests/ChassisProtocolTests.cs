@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using Norridex.ChassisMonitoring.Model;
 using Norridex.ChassisMonitoring.Service;
 using Stubs;
@@ -160,6 +164,68 @@ namespace ChassisManager.Tests
 
             Assert.False(helper.Open("256.0.0.1", freePort));
             Assert.False(helper.Open("127.0.0.1", freePort));
+        }
+
+        [Fact]
+        public void RequestQueuedWithNoConnection_WaitsWithoutSpinning()
+        {
+            TcpHelper helper = new TcpHelper(ChLogger.GetInstance());
+            helper.Write(OperationCode.GET_DATA, BitConverter.GetBytes((int)OperationCode.GET_DATA));
+            Task.Run(helper.WaitOnCommunicationThread);
+            Thread.Sleep(200);
+            TimeSpan cpuBefore = Process.GetCurrentProcess().TotalProcessorTime;
+            Thread.Sleep(1000);
+            TimeSpan cpuUsed = Process.GetCurrentProcess().TotalProcessorTime - cpuBefore;
+            helper.Dispose();
+
+            Assert.True(cpuUsed < TimeSpan.FromMilliseconds(500), $"{cpuUsed.TotalMilliseconds} ms of CPU in 1 s");
+        }
+
+        [Fact]
+        public void ReplyAfterTheReadTimeout_IsNotTakenForTheNextRequestsReply()
+        {
+            // Answers each request with a 12-byte frame of the request's opcode; the first answer
+            // comes after the helper's read timeout.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int answered = 0;
+            Task.Run(async () =>
+            {
+                while (true)
+                {
+                    TcpClient client = await listener.AcceptTcpClientAsync();
+                    _ = Task.Run(() =>
+                    {
+                        NetworkStream stream = client.GetStream();
+                        byte[] request = new byte[4];
+                        while (stream.Read(request, 0, 4) == 4)
+                        {
+                            if (Interlocked.Increment(ref answered) == 1)
+                            {
+                                Thread.Sleep(600);
+                            }
+                            stream.Write(request.Concat(BitConverter.GetBytes(12)).Concat(new byte[4]).ToArray());
+                        }
+                    });
+                }
+            });
+            TcpHelper helper = new TcpHelper(ChLogger.GetInstance()) { ReadTimeout = 200 };
+            Assert.True(helper.Open("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+            helper.Write(OperationCode.GET_CONFIG_DATA, BitConverter.GetBytes((int)OperationCode.GET_CONFIG_DATA));
+            helper.Write(OperationCode.GET_DATA, BitConverter.GetBytes((int)OperationCode.GET_DATA));
+            Task.Run(helper.WaitOnCommunicationThread);
+
+            DataBuffer reply = null;
+            Stopwatch waited = Stopwatch.StartNew();
+            while (!helper.readQueue.TryDequeue(out reply) && waited.Elapsed < TimeSpan.FromSeconds(5))
+            {
+                Thread.Sleep(20);
+            }
+            helper.Dispose();
+            listener.Stop();
+
+            Assert.Equal(OperationCode.GET_DATA, reply.OpCode);
+            Assert.Equal((int)OperationCode.GET_DATA, BitConverter.ToInt32(reply.Buffer, 0));
         }
     }
 }
