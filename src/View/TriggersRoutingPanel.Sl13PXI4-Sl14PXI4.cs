@@ -18,9 +18,9 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl13PXI4(object sender, SelectionChangedEventArgs e)
         {
-            // This handler must be attached only to a ComboBox. For any other sender, c is null
+            // This handler must be attached only to a ComboBox. For any other sender, comboBox is null
             // and the first copy throws a NullReferenceException once any slot is checked.
-            var c = sender as ComboBox;
+            var comboBox = sender as ComboBox;
             // IsChecked is a bool?, so comparing it with true treats null (indeterminate) the same
             // as unchecked. Both radio buttons must be checked before anything is copied.
             if (rdbEdit.IsChecked == true)
@@ -36,11 +36,11 @@ namespace Norridex.ChassisMonitoring.View
                         // Worked example: the sender is at index 2 and only chbSlot1 and chbSlot5
                         // are checked. Sl1PXI4 and Sl5PXI4 become 2, and every other PXI4 box
                         // keeps its own index.
-                        Sl1PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
@@ -48,79 +48,79 @@ namespace Norridex.ChassisMonitoring.View
                         // only when its index actually changes. Any handler on the target
                         // therefore runs before the next checkbox is read, and a box already at
                         // the copied index raises no event.
-                        Sl4PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is checked after slot 12 rather than in numeric order. The order
                     // decides only the sequence in which the targets change and raise their
                     // events.
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 13 is skipped between 12 and 14 because it is this handler's own slot.
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl14PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -133,8 +133,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl13PXI5(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox. A null c throws at the first assignment that runs.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox. A null comboBox throws at the first assignment that runs.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -143,85 +143,85 @@ namespace Norridex.ChassisMonitoring.View
                     // sender's item order. An index of -1 clears the checked targets.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 comes after slot 12 here as well. This changes only the order in
                     // which target events fire.
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl14PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI5.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -233,8 +233,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl13PXI6(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox; otherwise c is null and the first copy throws.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox; otherwise comboBox is null and the first copy throws.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -244,83 +244,83 @@ namespace Norridex.ChassisMonitoring.View
                     // is considered.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl14PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI6.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -332,8 +332,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl13PXI7(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox, because a null c throws at the first assignment.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox, because a null comboBox throws at the first assignment.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -342,83 +342,83 @@ namespace Norridex.ChassisMonitoring.View
                     // order. A sender index of -1 clears each checked target.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl14PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI7.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -431,8 +431,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl14PXI0(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox. With a null c, the first copy that runs throws.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox. With a null comboBox, the first copy that runs throws.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -441,89 +441,89 @@ namespace Norridex.ChassisMonitoring.View
                     // same order. An index of -1 clears every checked target.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 13 is an ordinary target in the slot 14 handlers, so chbSlot13 decides
                     // whether Sl13PXI0 follows the sender.
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl13PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 4 is checked after slot 13 rather than in numeric order. This affects
                     // only the order in which the targets change.
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 14 is skipped between 13 and 15 because it is the sender's own slot, so
                     // chbSlot14 is never read here.
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI0.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -534,8 +534,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl14PXI1(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox; otherwise c is null and the first copy throws.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox; otherwise comboBox is null and the first copy throws.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -545,83 +545,83 @@ namespace Norridex.ChassisMonitoring.View
                     // index.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl13PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI1.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -632,8 +632,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl14PXI2(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox, because a null c throws at the first assignment.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox, because a null comboBox throws at the first assignment.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -642,83 +642,83 @@ namespace Norridex.ChassisMonitoring.View
                     // when its index differs. A target already at the copied index sees no event.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl13PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI2.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -730,8 +730,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl14PXI3(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox; a null c throws at the first copy.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox; a null comboBox throws at the first copy.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -740,83 +740,83 @@ namespace Norridex.ChassisMonitoring.View
                     // order. An index of -1 clears the checked targets.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl13PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI3.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
 
@@ -828,8 +828,8 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl14PXI4(object sender, SelectionChangedEventArgs e)
         {
-            // The sender must be a ComboBox, because a null c throws at the first assignment.
-            var c = sender as ComboBox;
+            // The sender must be a ComboBox, because a null comboBox throws at the first assignment.
+            var comboBox = sender as ComboBox;
             if (rdbEdit.IsChecked == true)
             {
                 if (rdbGroupEdit.IsChecked == true)
@@ -840,85 +840,85 @@ namespace Norridex.ChassisMonitoring.View
                     // SelectionChanged.
                     if (chbSlot1.IsChecked == true)
                     {
-                        Sl1PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl1PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl2PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl3PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl5PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl6PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl7PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl8PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl9PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl10PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl11PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl12PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // When chbSlot13 is checked, Sl13PXI4 receives the sender's index. That in
                     // turn raises its own SelectionChanged if the index changed.
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl13PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl4PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl15PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl16PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl17PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl18PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl19PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl20PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI4.SelectedIndex = c.SelectedIndex;
+                        Sl21PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }

@@ -7,7 +7,7 @@ using Norridex.ChassisMonitoring.Model;
 namespace Norridex.ChassisMonitoring.View
 {
 	/// <summary>
-	/// Логика взаимодействия для TriggersRoutingPanel.xaml
+	/// Interaction logic for TriggersRoutingPanel.xaml
 	/// </summary>
 	public partial class TriggersRoutingPanel
 	{

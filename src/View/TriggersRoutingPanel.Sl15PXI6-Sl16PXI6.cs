@@ -1,14 +1,10 @@
-#pragma warning disable CS1591
-
 using System.Windows.Controls;
 
 namespace Norridex.ChassisMonitoring.View {
-    
-    
     /// <summary>
-    /// TriggersRoutingPanel
+    /// Interaction logic for TriggersRoutingPanel.xaml
     /// </summary>
-    public partial class TriggersRoutingPanel : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public partial class TriggersRoutingPanel : UserControl {
         /// <summary>
         /// Copies the choice made in slot 15's PXI6 box to the PXI6 box of every ticked slot, but
         /// only while both rdbEdit and rdbGroupEdit are checked. Slot 15 is not in the list, so the
@@ -17,7 +13,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// order. Example: picking the third entry here (index 2) with slots 3 and 9 ticked sets
         /// Sl3PXI6 and Sl9PXI6 to index 2.
         /// </summary>
-        private void ChangeSl15PXI6(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl15PXI6(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. With any other sender this is null, and the first
             // copy below throws NullReferenceException. It is only read once both radio buttons
@@ -132,7 +128,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// absent from the list. Ticked slots receive its index only while edit and group edit are
         /// both on, and index -1 is copied too.
         /// </summary>
-        private void ChangeSl15PXI7(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl15PXI7(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise this is null and the first copy throws
             // NullReferenceException.
@@ -238,7 +234,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// checked. The index, not the item, is copied, so all PXI0 boxes must list their items in
         /// the same order for the choice to match.
         /// </summary>
-        private void ChangeSl16PXI0(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI0(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise this is null and the first copy throws
             // NullReferenceException.
@@ -346,7 +342,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// Same rule as ChangeSl16PXI0, applied to the PXI1 boxes. Slot 16 is the source and is
         /// absent from the list, and copying needs both edit and group edit checked.
         /// </summary>
-        private void ChangeSl16PXI1(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI1(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.
@@ -448,7 +444,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// Same rule as ChangeSl16PXI0, applied to the PXI2 boxes. Slot 16 is the source and never
         /// a target, and copying needs both edit and group edit checked.
         /// </summary>
-        private void ChangeSl16PXI2(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI2(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.
@@ -549,7 +545,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// Same rule as ChangeSl16PXI0, applied to the PXI3 boxes. Slot 16 is the source and never
         /// a target, and copying needs both edit and group edit checked.
         /// </summary>
-        private void ChangeSl16PXI3(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI3(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.
@@ -650,7 +646,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// Same rule as ChangeSl16PXI0, applied to the PXI4 boxes. Slot 16 is the source and never
         /// a target, and copying needs both edit and group edit checked.
         /// </summary>
-        private void ChangeSl16PXI4(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI4(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.
@@ -751,7 +747,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// Same rule as ChangeSl16PXI0, applied to the PXI5 boxes. Slot 16 is the source and never
         /// a target, and copying needs both edit and group edit checked.
         /// </summary>
-        private void ChangeSl16PXI5(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI5(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.
@@ -854,7 +850,7 @@ namespace Norridex.ChassisMonitoring.View {
         /// re-enters the other handler. The recursion stops because the box that started it already
         /// holds the copied index, so writing it again raises no SelectionChanged.
         /// </summary>
-        private void ChangeSl16PXI6(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void ChangeSl16PXI6(object sender, SelectionChangedEventArgs e)
         {
             // The sender must be a ComboBox. Otherwise the first copy throws
             // NullReferenceException.

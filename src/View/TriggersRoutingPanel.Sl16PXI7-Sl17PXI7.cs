@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace Norridex.ChassisMonitoring.View
 {
 	/// <summary>
-	/// Логика взаимодействия для TriggersRoutingPanel.xaml
+	/// Interaction logic for TriggersRoutingPanel.xaml
 	/// </summary>
 	public partial class TriggersRoutingPanel : UserControl
 	{

@@ -6,7 +6,7 @@ using Norridex.ChassisMonitoring.ViewModel;
 
 namespace Norridex.ChassisMonitoring.View{
     /// <summary>
-    /// TriggersRoutingPanel.xaml 的交互逻辑
+    /// Interaction logic for TriggersRoutingPanel.xaml
     /// </summary>
     public partial class TriggersRoutingPanel : UserControl{
                 #region EditTrigger

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 namespace Norridex.ChassisMonitoring.View
 {
     /// <summary>
-    /// TriggersRoutingPanel.xaml 的交互逻辑
+    /// Interaction logic for TriggersRoutingPanel.xaml
     /// </summary>
     public partial class TriggersRoutingPanel : UserControl
     {

@@ -16,10 +16,10 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl3PXI3(object sender, SelectionChangedEventArgs  e)
         {
-            // Precondition: sender must be a ComboBox. The "as" cast gives null otherwise, and v
-            // is read without a check as soon as any slot box is ticked. With no box ticked, v is
+            // Precondition: sender must be a ComboBox. The "as" cast gives null otherwise, and comboBox
+            // is read without a check as soon as any slot box is ticked. With no box ticked, comboBox is
             // never touched and the handler does nothing.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             // Both radio buttons must be on before anything is copied. IsChecked is a bool?, so an
             // indeterminate (null) state counts as off, the same as false. Outside group edit, a
@@ -38,7 +38,7 @@ namespace Norridex.ChassisMonitoring.View
                          // mean the same choice. Example: picking index 2 in slot 3 sets index 2
                          // in slot 1, whatever item sits there. A source index of -1 (nothing
                          // selected) clears the selection of every ticked target.
-                         Sl1PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl1PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked==true)
                     {
@@ -46,83 +46,83 @@ namespace Norridex.ChassisMonitoring.View
                          // selection unchanged and raises no SelectionChanged. If a target's own
                          // handler also copies, the chain stops once every ticked combo holds this
                          // index.
-                         Sl2PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl2PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     // Slot 3 is left out of the sequence because the sender is slot 3's own combo.
                     if (chbSlot4.IsChecked == true)
                     {
-                         Sl4PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl4PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked==true)
                     {
-                         Sl5PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl5PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked==true)
                     {
-                         Sl6PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl6PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked==true)
                     {
-                         Sl7PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl7PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked==true)
                     {
-                         Sl8PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl8PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked==true)
                     {
-                         Sl9PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl9PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked==true)
                     {
-                         Sl10PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl10PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked==true)
                     {
-                         Sl11PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl11PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked==true)
                     {
-                         Sl12PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl12PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked==true)
                     {
-                         Sl13PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl13PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked==true)
                     {
-                         Sl14PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl14PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked==true)
                     {
-                         Sl15PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl15PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked==true)
                     {
-                         Sl16PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl16PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked==true)
                     {
-                         Sl17PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl17PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked==true)
                     {
-                         Sl18PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl18PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked==true)
                     {
-                         Sl19PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl19PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked==true)
                     {
-                         Sl20PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl20PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked==true)
                     {
                          // Slot 21 is the last target. The slot list is written out by hand in
                          // every handler, so adding or removing a slot means editing each
                          // handler's block list.
-                         Sl21PXI3.SelectedIndex=v.SelectedIndex;
+                         Sl21PXI3.SelectedIndex=comboBox.SelectedIndex;
                     }
                 }
             }
@@ -142,7 +142,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl3PXI4(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             // Copying happens only when both edit and group-edit radio buttons are on; a null
             // IsChecked counts as off.
@@ -154,84 +154,84 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // The index, not the item, is copied, so all PXI4 combos must share one
                         // item order.
-                        Sl1PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is left out because the sender is slot 3's own combo.
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl4PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI4.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI4.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -246,7 +246,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl3PXI5(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -256,84 +256,84 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // The index, not the item, is copied; a -1 source clears the ticked
                         // targets.
-                        Sl1PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is left out because the sender is slot 3's own combo.
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl4PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI5.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI5.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -348,7 +348,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl3PXI6(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -358,84 +358,84 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // All PXI6 combos must share one item order, since only the index is
                         // copied.
-                        Sl1PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is left out because the sender is slot 3's own combo.
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl4PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI6.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI6.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -450,7 +450,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl3PXI7(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -460,84 +460,84 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // All PXI7 combos must share one item order, since only the index is
                         // copied.
-                        Sl1PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is left out because the sender is slot 3's own combo.
                     if (chbSlot4.IsChecked == true)
                     {
-                        Sl4PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl4PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI7.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI7.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -555,9 +555,9 @@ namespace Norridex.ChassisMonitoring.View
         /// </summary>
         private void ChangeSl4PXI0(object sender, SelectionChangedEventArgs e)
         {
-            // Precondition: sender must be a ComboBox. v is read without a null check once any
+            // Precondition: sender must be a ComboBox. comboBox is read without a null check once any
             // slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             // Both edit and group-edit radio buttons must be on; a null IsChecked counts as off.
             if (rdbEdit.IsChecked == true)
@@ -568,89 +568,89 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // The index, not the item, is copied, so all PXI0 combos must list the
                         // same items in the same order. A -1 source clears the ticked targets.
-                        Sl1PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     // Slot 3 is a normal target in the slot-4 handlers, gated by its own checkbox
                     // like any other slot.
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl3PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                   
                     // Slot 4 is left out because the sender is slot 4's own combo.
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
                         // Slot 21 is the last target; the slot list here is maintained by hand, as
                         // in the other handlers.
-                        Sl21PXI0.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI0.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -666,7 +666,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl4PXI1(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -676,85 +676,85 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // All PXI1 combos must share one item order, since only the index is
                         // copied.
-                        Sl1PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl3PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     
                     // Slot 4 is left out because the sender is slot 4's own combo.
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI1.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI1.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -769,7 +769,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl4PXI2(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -779,85 +779,85 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // All PXI2 combos must share one item order, since only the index is
                         // copied.
-                        Sl1PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
-                        Sl3PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl3PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                    
                     // Slot 4 is left out because the sender is slot 4's own combo.
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI2.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI2.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }
@@ -874,7 +874,7 @@ namespace Norridex.ChassisMonitoring.View
         private void ChangeSl4PXI3(object sender, SelectionChangedEventArgs e)
         {
             // Same precondition: sender must be a ComboBox once any slot box is ticked.
-            var v = sender as ComboBox;
+            var comboBox = sender as ComboBox;
 
             if (rdbEdit.IsChecked == true)
             {
@@ -884,11 +884,11 @@ namespace Norridex.ChassisMonitoring.View
                     {
                         // All PXI3 combos must share one item order, since only the index is
                         // copied.
-                        Sl1PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl1PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot2.IsChecked == true)
                     {
-                        Sl2PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl2PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot3.IsChecked == true)
                     {
@@ -896,77 +896,77 @@ namespace Norridex.ChassisMonitoring.View
                         // ticked. If a target's SelectionChanged also runs a copy, it carries the
                         // same index. Combos already holding it raise no further change, so the
                         // exchange ends after one pass.
-                        Sl3PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl3PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                    
                     // Slot 4 is left out because the sender is slot 4's own combo.
                     if (chbSlot5.IsChecked == true)
                     {
-                        Sl5PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl5PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot6.IsChecked == true)
                     {
-                        Sl6PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl6PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot7.IsChecked == true)
                     {
-                        Sl7PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl7PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot8.IsChecked == true)
                     {
-                        Sl8PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl8PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot9.IsChecked == true)
                     {
-                        Sl9PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl9PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot10.IsChecked == true)
                     {
-                        Sl10PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl10PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot11.IsChecked == true)
                     {
-                        Sl11PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl11PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot12.IsChecked == true)
                     {
-                        Sl12PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl12PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot13.IsChecked == true)
                     {
-                        Sl13PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl13PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot14.IsChecked == true)
                     {
-                        Sl14PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl14PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot15.IsChecked == true)
                     {
-                        Sl15PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl15PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot16.IsChecked == true)
                     {
-                        Sl16PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl16PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot17.IsChecked == true)
                     {
-                        Sl17PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl17PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot18.IsChecked == true)
                     {
-                        Sl18PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl18PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot19.IsChecked == true)
                     {
-                        Sl19PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl19PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot20.IsChecked == true)
                     {
-                        Sl20PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl20PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                     if (chbSlot21.IsChecked == true)
                     {
-                        Sl21PXI3.SelectedIndex = v.SelectedIndex;
+                        Sl21PXI3.SelectedIndex = comboBox.SelectedIndex;
                     }
                 }
             }

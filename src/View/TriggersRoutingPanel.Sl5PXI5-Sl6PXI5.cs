@@ -6,12 +6,12 @@ using Norridex.ChassisMonitoring.ViewModel;
 namespace Norridex.ChassisMonitoring.View
 {
     /// <summary>
-    /// Логика взаимодействия для TriggersRoutingPanel.xaml
+    /// Interaction logic for TriggersRoutingPanel.xaml
     /// </summary>
     public partial class TriggersRoutingPanel : UserControl
     {
         #region PXI5 ComboBoxes Events
-        /* Обработчики событий, определяющие реакцию на изменение выбора в ComboBoxes пятого слота. */
+        /* Event handlers that react to a selection change in the combo boxes of the fifth slot. */
         private void ChangeSl5PXI5(object sender, SelectionChangedEventArgs e)
         {
             // Copies the index chosen in slot 5's PXI5 box to the PXI5 box of every other checked
@@ -330,7 +330,7 @@ namespace Norridex.ChassisMonitoring.View
         #endregion
 
         #region PXI6 ComboBoxes Events
-        /* Обработчики событий, определяющие реакцию на изменение выбора в ComboBoxes шестого слота. */
+        /* Event handlers that react to a selection change in the combo boxes of the sixth slot. */
         private void ChangeSl6PXI0(object sender, SelectionChangedEventArgs e)
         {
             // Slot 6 handlers follow the same pattern with slot 6 as the source. Here chbSlot6 is

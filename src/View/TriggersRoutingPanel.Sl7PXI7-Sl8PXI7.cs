@@ -6,7 +6,7 @@ using log4net;
 namespace Norridex.ChassisMonitoring.View
 {
     /// <summary>
-    /// TriggersRoutingPanel.xaml 的交互逻辑
+    /// Interaction logic for TriggersRoutingPanel.xaml
     /// </summary>
     public partial class TriggersRoutingPanel : UserControl
     {

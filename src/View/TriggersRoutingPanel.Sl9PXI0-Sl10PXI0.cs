@@ -10,7 +10,7 @@ namespace Norridex.ChassisMonitoring.View
     /// </summary>
     public partial class TriggersRoutingPanel : UserControl
     {
-        #region Routing from PXI0 to PXI0-7
+        #region Slot 9 PXI0 to the PXI0 box of each ticked slot
         /// <summary>
         /// When slot 9's PXI0 selection changes, this copies it to the PXI0 combo of every ticked
         /// slot. It does so only while both edit and group edit are selected; otherwise the change
@@ -123,7 +123,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI1 to PXI0-7
+        #region Slot 9 PXI1 to the PXI1 box of each ticked slot
         /// <summary>
         /// This applies the same rule as ChangeSl9PXI0, but to the PXI1 column. Ticked slots other
         /// than 9 receive the sender's index on their PXI1 combo only, so their other trigger lines
@@ -226,7 +226,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI2 to PXI0-7
+        #region Slot 9 PXI2 to the PXI2 box of each ticked slot
         /// <summary>
         /// This is the PXI2 counterpart of ChangeSl9PXI0. It writes only PXI2 combos of ticked
         /// slots and never touches slot 9. The copy is repeated slot by slot, so adding a slot
@@ -329,7 +329,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI3 to PXI0-7
+        #region Slot 9 PXI3 to the PXI3 box of each ticked slot
         /// <summary>
         /// This copies the PXI3 selection to ticked slots 1 to 8 and 10 to 21, under the same mode
         /// checks as the other ChangeSl9 handlers.
@@ -429,7 +429,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI4 to PXI0-7
+        #region Slot 9 PXI4 to the PXI4 box of each ticked slot
         /// <summary>
         /// This copies the PXI4 selection to ticked slots, skipping slot 9. Only PXI4 combos are
         /// written.
@@ -530,7 +530,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI5 to PXI0-7
+        #region Slot 9 PXI5 to the PXI5 box of each ticked slot
         /// <summary>
         /// This copies the PXI5 selection to ticked slots other than 9, and only while group edit
         /// is active inside edit mode.
@@ -630,7 +630,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI6 to PXI0-7
+        #region Slot 9 PXI6 to the PXI6 box of each ticked slot
         /// <summary>
         /// This copies the PXI6 selection to ticked slots other than 9. The gating and the order
         /// are the same as in ChangeSl9PXI0.
@@ -729,7 +729,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Routing from PXI7 to PXI0-7
+        #region Slot 9 PXI7 to the PXI7 box of each ticked slot
         /// <summary>
         /// This copies the PXI7 selection to ticked slots other than 9. It is the last of the eight
         /// per-line handlers for slot 9, each of which writes only its own trigger line.
@@ -829,7 +829,7 @@ namespace Norridex.ChassisMonitoring.View
             }
         }
         #endregion
-        #region Bulk routing from PXI0 for selected slots
+        #region Slot 10 PXI0 to the PXI0 box of each ticked slot
 
         /// <summary>
         /// When slot 10's PXI0 selection changes, this copies it to every ticked slot except 10,
