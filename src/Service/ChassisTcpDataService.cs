@@ -25,10 +25,9 @@ namespace Norridex.ChassisMonitoring.Service
 
         private void InitInstanceChassisTcpDataService(string ipAddress, int port, ChLogger logger)
         {
-            // This runs on _instance itself, so these writes set the fields of this object.
-            _instance._ipAddress = ipAddress;
-            _instance._port = port;
-            _instance._logger = logger;
+            _ipAddress = ipAddress;
+            _port = port;
+            _logger = logger;
 
             // A failed first connect is only logged. Each send method calls TcpConnect, so it
             // retries later.
@@ -105,21 +104,15 @@ namespace Norridex.ChassisMonitoring.Service
         }
         public OperationResponse DeserializeSetDataResponse(byte[] response)
         {
-            OperationResponse operationResponse = DeserializeOperationResponse(response);
-            return operationResponse;
+            return DeserializeOperationResponse(response);
         }
 
         private byte[] SerializeGetDataCommand(GetDataCommand command)
         {
             // Get requests carry only the 4-byte opcode and no parameters.
-            byte[] msgToCompressed = new byte[4];
-            byte[] operationWithStamp = BitConverter.GetBytes((Int32)command.OpCode);
-            int index = 0;
-
-            Array.Copy(operationWithStamp, 0, msgToCompressed, index, operationWithStamp.Length);
-            return msgToCompressed;
+            return BitConverter.GetBytes((Int32)command.OpCode);
         }
-        public GetDataResponse DeserializeGetDataCommand(byte[] response)
+        public GetDataResponse DeserializeGetDataResponse(byte[] response)
         {
             GetDataResponse getInfoResponse = new GetDataResponse();
             int index = 0;
@@ -173,14 +166,9 @@ namespace Norridex.ChassisMonitoring.Service
 
         private byte[] SerializeGetConfigDataCommand(GetConfigDataCommand command)
         {
-            byte[] msgToCompressed = new byte[4];
-            byte[] operationWithStamp = BitConverter.GetBytes((Int32)command.OpCode);
-            int index = 0;
-
-            Array.Copy(operationWithStamp, 0, msgToCompressed, index, operationWithStamp.Length);
-            return msgToCompressed;
+            return BitConverter.GetBytes((Int32)command.OpCode);
         }
-        public GetConfigDataResponse DeserializeGetConfigDataCommand(byte[] response)
+        public GetConfigDataResponse DeserializeGetConfigDataResponse(byte[] response)
         {
             GetConfigDataResponse getConfigDataResponse = new GetConfigDataResponse();
             int index = 0;
@@ -215,12 +203,7 @@ namespace Norridex.ChassisMonitoring.Service
 
         private byte[] SerializeGetAllDevicesData(GetAllDevicesDataCommand command)
         {
-            byte[] msgToCompressed = new byte[4];
-            byte[] operationWithStamp = BitConverter.GetBytes((Int32)command.OpCode);
-            int index = 0;
-
-            Array.Copy(operationWithStamp, 0, msgToCompressed, index, operationWithStamp.Length);
-            return msgToCompressed;
+            return BitConverter.GetBytes((Int32)command.OpCode);
         }
         public GetAllDevicesDataResponse DeserializeGetAllDevicesResponse(byte[] response)
         {
@@ -303,12 +286,11 @@ namespace Norridex.ChassisMonitoring.Service
         }
         public OperationCode TryReadQueue(ref byte[] msg)
         {
-            DataBuffer buffer = new DataBuffer(OperationCode.MAX_MSG_NUM, msg, 250);
             // MAX_MSG_NUM serves as the "nothing read" result: no connection, empty queue, or null
             // buffers.
             if (_tcpHelper == null) { return OperationCode.MAX_MSG_NUM; }
 
-            if (_tcpHelper.readQueue.TryDequeue(out buffer))
+            if (_tcpHelper.readQueue.TryDequeue(out DataBuffer buffer))
             {
                 if (buffer == null)
                 {
@@ -332,7 +314,7 @@ namespace Norridex.ChassisMonitoring.Service
         {
             if (_tcpHelper != null)
             {
-                _instance._tcpHelper.WaitOnCommunicationThread();
+                _tcpHelper.WaitOnCommunicationThread();
             }
         }
         #region Set Data Block
@@ -344,18 +326,18 @@ namespace Norridex.ChassisMonitoring.Service
             // TryReadQueue.
             if (TcpConnect() && _tcpHelper != null)
             {
-                byte[] responseInBytes = SerializeGetDataCommand(command);
-                _tcpHelper.Write(OperationCode.GET_DATA, responseInBytes);
+                byte[] requestInBytes = SerializeGetDataCommand(command);
+                _tcpHelper.Write(OperationCode.GET_DATA, requestInBytes);
             }
         }
         public void SetData(ref SetDataCommand command)
         {
             if (TcpConnect() && _tcpHelper != null)
             {
-                byte[] responseInBytes = SerializeSetDataCommand(command);
+                byte[] requestInBytes = SerializeSetDataCommand(command);
                 // Write returning -1 is treated as a send failure. The failure is logged and not
                 // retried.
-                if (_tcpHelper.Write(OperationCode.SET_DATA, responseInBytes) == -1)
+                if (_tcpHelper.Write(OperationCode.SET_DATA, requestInBytes) == -1)
                 {
                     _logger.LogError("Error in TCP communication in Set Data");
                 }
@@ -467,8 +449,8 @@ namespace Norridex.ChassisMonitoring.Service
         {
             if (TcpConnect())
             {
-                byte[] responseInBytes = SerializeSetTriggerCommand(msg);
-                if (_tcpHelper.Write(OperationCode.SET_ROUTING_FOR_SLOT, responseInBytes) == -1)
+                byte[] requestInBytes = SerializeSetTriggerCommand(msg);
+                if (_tcpHelper.Write(OperationCode.SET_ROUTING_FOR_SLOT, requestInBytes) == -1)
                 {
                     _logger.LogError("Error in TCP communication in Get Slot Routing");
                 }
@@ -482,8 +464,8 @@ namespace Norridex.ChassisMonitoring.Service
             if (TcpConnect())
             {
                 GetConfigDataCommand msg = new GetConfigDataCommand();
-                byte[] responseInBytes = SerializeGetConfigDataCommand(msg);
-                if (_tcpHelper.Write(OperationCode.GET_CONFIG_DATA, responseInBytes) == -1)
+                byte[] requestInBytes = SerializeGetConfigDataCommand(msg);
+                if (_tcpHelper.Write(OperationCode.GET_CONFIG_DATA, requestInBytes) == -1)
                 {
                     _logger.LogError("Error in TCP communication in Get Config Data");
                 }
@@ -494,8 +476,8 @@ namespace Norridex.ChassisMonitoring.Service
             if (TcpConnect())
             {
                 GetAllDevicesDataCommand msg = new GetAllDevicesDataCommand();
-                byte[] responseInBytes = SerializeGetAllDevicesData(msg);
-                if (_tcpHelper.Write(OperationCode.GET_ALL_DEVICES_DATA, responseInBytes) == -1)
+                byte[] requestInBytes = SerializeGetAllDevicesData(msg);
+                if (_tcpHelper.Write(OperationCode.GET_ALL_DEVICES_DATA, requestInBytes) == -1)
                 {
                     _logger.LogError("Error in TCP communication in Get All Devices Data");
                 }

@@ -1895,11 +1895,11 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 switch (type)
                 {
                     case OperationCode.GET_DATA:
-                        GetDataResponse data = ChassisTcpDataService.GetInstance().DeserializeGetDataCommand(_incomingMsg);
+                        GetDataResponse data = ChassisTcpDataService.GetInstance().DeserializeGetDataResponse(_incomingMsg);
                         UpdateReadings(ref data);
                         break;
                     case OperationCode.GET_CONFIG_DATA:
-                        GetConfigDataResponse configData = ChassisTcpDataService.GetInstance().DeserializeGetConfigDataCommand(_incomingMsg);
+                        GetConfigDataResponse configData = ChassisTcpDataService.GetInstance().DeserializeGetConfigDataResponse(_incomingMsg);
                         UpdateConfiguration(ref configData);
                         break;
                     case OperationCode.SET_ROUTING_FOR_SLOT:

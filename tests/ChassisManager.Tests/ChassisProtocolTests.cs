@@ -31,7 +31,7 @@ namespace ChassisManager.Tests
         public void GetConfigData_LoadsTheElevenAlarmLimits()
         {
             Service.GetConfigData();
-            GetConfigDataResponse config = Service.DeserializeGetConfigDataCommand(_chassis.NextReply(OperationCode.GET_CONFIG_DATA));
+            GetConfigDataResponse config = Service.DeserializeGetConfigDataResponse(_chassis.NextReply(OperationCode.GET_CONFIG_DATA));
 
             Assert.Equal(OperationCode.GET_CONFIG_DATA, config.OpCode);
             Assert.Equal(State.UintLimits, new[] { config.Temp1MaxTemp, config.Temp2MaxTemp, config.Temp3MaxTemp, config.TempDevices, config.MinFanSpeed });
@@ -47,7 +47,7 @@ namespace ChassisManager.Tests
             State.SlotTemperatures[20] = 57;
 
             Service.GetSystemData();
-            GetDataResponse data = Service.DeserializeGetDataCommand(_chassis.NextReply(OperationCode.GET_DATA));
+            GetDataResponse data = Service.DeserializeGetDataResponse(_chassis.NextReply(OperationCode.GET_DATA));
 
             Assert.Equal(new uint[] { State.TempSensor1, 93, State.TempSensor3, State.TempSensorDevice },
                 new[] { data.TempSensor_1, data.TempSensor_2, data.TempSensor_3, data.TempSensorDevice });
@@ -127,7 +127,7 @@ namespace ChassisManager.Tests
             Service.GetConfigData();
             byte[] configReply = _chassis.NextReply(OperationCode.GET_CONFIG_DATA);
 
-            Assert.Null(Service.DeserializeGetDataCommand(configReply));
+            Assert.Null(Service.DeserializeGetDataResponse(configReply));
         }
 
         [Fact]
