@@ -25,13 +25,13 @@ namespace Norridex.ChassisMonitoring.View
             var caption = "App Information";
             // This reads the version of the assembly holding this code.
             var ver = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            var s = new string[]
+            var lines = new string[]
             {
                 "Norridex Electronics Ltd.",
                 "Chassis Manager User Interface",
                 "Version: "
             };
-            var content = string.Join(Environment.NewLine, s) + ver;
+            var content = string.Join(Environment.NewLine, lines) + ver;
             _dlgService.ShowMsgBox(content, caption, MsgBoxBtn.OK);
         }
 

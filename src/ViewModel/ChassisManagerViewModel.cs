@@ -795,7 +795,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 {
                     // Searched before the flag test, so a repeated true updates the shown reading
                     // instead of adding a duplicate.
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_1_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_1_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         // Assigned on the calling thread. Only Add and Remove are sent to the
@@ -816,7 +816,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_1_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_1_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -840,7 +840,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_2_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_2_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Temperature sensor 2 shows high reading of {temp2Reading}";
@@ -856,7 +856,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_2_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_2_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -882,7 +882,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_3_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_3_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Temperature sensor 3 shows high reading of {temp3Reading}";
@@ -898,7 +898,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.TEMP_3_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.TEMP_3_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -928,7 +928,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.DEVICE_TEMP_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.DEVICE_TEMP_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Temperature sensor in device shows high reading of {TempDevReading}";
@@ -944,7 +944,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.DEVICE_TEMP_SENSOR).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.DEVICE_TEMP_SENSOR).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -969,7 +969,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_V5).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_V5).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"5V rail shows reading of {vRail5VoltReading}";
@@ -985,7 +985,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_V5).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_V5).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1010,7 +1010,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_V12).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_V12).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"12V rail shows reading of {vRail12VoltReading}";
@@ -1026,7 +1026,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_V12).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_V12).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1052,7 +1052,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_VBAT).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_VBAT).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"VBat rail shows reading of {vRailVbatReading}";
@@ -1068,7 +1068,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.RAIL_VBAT).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.RAIL_VBAT).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1098,7 +1098,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if(value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.CPU_FAN).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.CPU_FAN).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"CPU Fan shows low reading of {cpuFanSpeedReading.ToString()} RPM";
@@ -1114,7 +1114,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.CPU_FAN).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.CPU_FAN).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1139,7 +1139,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if(value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_1).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_1).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Chassis Fan 1 shows low reading of {fan1SpeedReading.ToString()} RPM";
@@ -1155,7 +1155,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_1).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_1).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1180,7 +1180,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if(value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_2).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_2).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Chassis Fan 2 shows low reading of {fan2SpeedReading.ToString()} RPM";
@@ -1196,7 +1196,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_2).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_2).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1221,7 +1221,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 if (value)
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_3).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_3).FirstOrDefault();
                     if(warn != null)
                     {
                         warn.WarningData = $"Chassis Fan 3 shows low reading of {fan3SpeedReading.ToString()} RPM";
@@ -1237,7 +1237,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 }
                 else
                 {
-                    var warn = _warningsList.Where(Warning => Warning.Element == Elements.FAN_3).FirstOrDefault();
+                    var warn = _warningsList.Where(warning => warning.Element == Elements.FAN_3).FirstOrDefault();
                     if(warn != null)
                     {
                         Application.Current.Dispatcher.Invoke(() =>
@@ -1914,8 +1914,8 @@ namespace Norridex.ChassisMonitoring.ViewModel
                         }
                         break;
                     case OperationCode.GET_ALL_DEVICES_DATA:
-                        GetAllDevicesDataResponse gatResult = ChassisTcpDataService.GetInstance().DeserializeGetAllDevicesResponse(_incomingMsg);
-                        UpdateAllDevicesData(ref gatResult);
+                        GetAllDevicesDataResponse devicesData = ChassisTcpDataService.GetInstance().DeserializeGetAllDevicesResponse(_incomingMsg);
+                        UpdateAllDevicesData(ref devicesData);
                         break;
                     // Replies to limit changes carry nothing to act on.
                     case OperationCode.SET_DATA:
@@ -2487,31 +2487,31 @@ namespace Norridex.ChassisMonitoring.ViewModel
         /// </summary>
         public void ResetRoutings()
         {
-            for (uint j = 0; j < TRIGGER_POINTS; j++)
+            for (int j = 0; j < TRIGGER_POINTS; j++)
             {
                 // Entries are replaced by index. That raises a replace notification for each one,
                 // and the list length stays at TRIGGER_POINTS.
-                Slot1Triggers[(int)j] = TriggerSource.NA;
-                Slot2Triggers[(int)j] = TriggerSource.NA;
-                Slot3Triggers[(int)j] = TriggerSource.NA;
-                Slot4Triggers[(int)j] = TriggerSource.NA;
-                Slot5Triggers[(int)j] = TriggerSource.NA;
-                Slot6Triggers[(int)j] = TriggerSource.NA;
-                Slot7Triggers[(int)j] = TriggerSource.NA;
-                Slot8Triggers[(int)j] = TriggerSource.NA;
-                Slot9Triggers[(int)j] = TriggerSource.NA;
-                Slot10Triggers[(int)j] = TriggerSource.NA;
-                Slot11Triggers[(int)j] = TriggerSource.NA;
-                Slot12Triggers[(int)j] = TriggerSource.NA;
-                Slot13Triggers[(int)j] = TriggerSource.NA;
-                Slot14Triggers[(int)j] = TriggerSource.NA;
-                Slot15Triggers[(int)j] = TriggerSource.NA;
-                Slot16Triggers[(int)j] = TriggerSource.NA;
-                Slot17Triggers[(int)j] = TriggerSource.NA;
-                Slot18Triggers[(int)j] = TriggerSource.NA;
-                Slot19Triggers[(int)j] = TriggerSource.NA;
-                Slot20Triggers[(int)j] = TriggerSource.NA;
-                Slot21Triggers[(int)j] = TriggerSource.NA;
+                Slot1Triggers[j] = TriggerSource.NA;
+                Slot2Triggers[j] = TriggerSource.NA;
+                Slot3Triggers[j] = TriggerSource.NA;
+                Slot4Triggers[j] = TriggerSource.NA;
+                Slot5Triggers[j] = TriggerSource.NA;
+                Slot6Triggers[j] = TriggerSource.NA;
+                Slot7Triggers[j] = TriggerSource.NA;
+                Slot8Triggers[j] = TriggerSource.NA;
+                Slot9Triggers[j] = TriggerSource.NA;
+                Slot10Triggers[j] = TriggerSource.NA;
+                Slot11Triggers[j] = TriggerSource.NA;
+                Slot12Triggers[j] = TriggerSource.NA;
+                Slot13Triggers[j] = TriggerSource.NA;
+                Slot14Triggers[j] = TriggerSource.NA;
+                Slot15Triggers[j] = TriggerSource.NA;
+                Slot16Triggers[j] = TriggerSource.NA;
+                Slot17Triggers[j] = TriggerSource.NA;
+                Slot18Triggers[j] = TriggerSource.NA;
+                Slot19Triggers[j] = TriggerSource.NA;
+                Slot20Triggers[j] = TriggerSource.NA;
+                Slot21Triggers[j] = TriggerSource.NA;
             }
         }
 
@@ -2836,7 +2836,7 @@ namespace Norridex.ChassisMonitoring.ViewModel
                 // twice.
                 ShowModuleDetails = false;
                 int slotNum = int.Parse(deviceSlot);
-                DeviceInfo deviceInfo = null; ;
+                DeviceInfo deviceInfo = null;
                 _devices.TryGetValue(slotNum, out deviceInfo);
                 
                 if (deviceInfo != null)
@@ -2874,7 +2874,6 @@ namespace Norridex.ChassisMonitoring.ViewModel
             setRouter.Trigger_6 = sendSlot[6];
             setRouter.Trigger_7 = sendSlot[7];
             ChassisTcpDataService.GetInstance().SetSlotRouting(ref setRouter);
-            return;
         }
         /// <summary>
         /// Fills an empty list with TRIGGER_POINTS NA entries. Called on a list that already has
