@@ -956,5 +956,3 @@ namespace Norridex.ChassisMonitoring.View {
         }
     }
 }
-
-#pragma warning restore CS1591
